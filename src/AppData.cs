@@ -41,7 +41,7 @@ namespace main
 				Image image = imgs[array2[1]];
 				// With a sprite width of 40 and w1000 = 500, the drawn width is 40 * 500 / 1000 =
 				// 20.
-				g.DrawImage(image, (float)(x + array2[6]), (float)(y + array2[6]), array2[2], array2[3], num2 * w1000 / 1000, num3 * h1000 / 1000);
+				g.DrawImage(image, (float)(x + array2[6]), (float)(y + array2[7]), array2[2], array2[3], num2 * w1000 / 1000, num3 * h1000 / 1000);
 				int num4 = x + array2[6] + num2 * w1000 / 1000;
 				if (num < num4)
 				{
