@@ -455,6 +455,11 @@ namespace main
 		{
 			int num = res.seb[seb].GetSprite(10, 0)[4];
 			int num2 = res.seb[seb].GetSprite(0, 0)[4];
+			bool flag = value < 0L;
+			if (value < 0L)
+			{
+				value *= -1L;
+			}
 			int num3 = 1;
 			long num4 = 1L;
 			for (long num5 = value; num5 / 10L > 0L; num5 /= 10L)
@@ -472,6 +477,10 @@ namespace main
 				num6++;
 			}
 			num6 += num3;
+			if (flag)
+			{
+				num6++;
+			}
 			num6 = num6 * (num2 + padding) - padding;
 			// One separator is added per full group after the first. With 1234567 (7 digits) there
 			// are (7-1)/3 = 2 separators.
@@ -487,6 +496,11 @@ namespace main
 			if (header_seb != 2147483647)
 			{
 				res.seb[header_seb].DrawFrame(g, x, y, res.img, 0, -1);
+				x += num2 + padding;
+			}
+			if (flag)
+			{
+				AppData.DrawMinusImage(g, res, seb, x, y);
 				x += num2 + padding;
 			}
 			long num7 = value;
@@ -517,6 +531,11 @@ namespace main
 		{
 			int num = res.seb[seb].GetSprite(10, 0)[4];
 			int num2 = res.seb[seb].GetSprite(0, 0)[4];
+			bool flag = value < 0L;
+			if (value < 0L)
+			{
+				value *= -1L;
+			}
 			int num3 = 1;
 			long num4 = 1L;
 			for (long num5 = value; num5 / 10L > 0L; num5 /= 10L)
@@ -534,6 +553,10 @@ namespace main
 				num6++;
 			}
 			num6 += num3;
+			if (flag)
+			{
+				num6++;
+			}
 			num6 = num6 * (num2 + padding) - padding;
 			num6 += num * ((num3 - 1) / 3);
 			if (BitUtil.Check(anchor, 2))
@@ -547,6 +570,11 @@ namespace main
 			if (header_seb != 2147483647)
 			{
 				res.seb[header_seb].DrawFrame(g, x, y, res.img, 0, -1);
+				x += num2 + padding;
+			}
+			if (flag)
+			{
+				AppData.DrawMinusImage(g, res, seb, x, y);
 				x += num2 + padding;
 			}
 			long num7 = value;
@@ -568,6 +596,20 @@ namespace main
 			{
 				res.seb[footer_seb].DrawFrame(g, x, y, res.img, 0, -1);
 				x += num2 + padding;
+			}
+		}
+		private static void DrawMinusImage(bririlin.unity.ui.Graphics g, bririlin.unity.ui.ResourceManager res, int seb, int x, int y)
+		{
+			if (45 < res.seb[seb].GetMaxFrame())
+			{
+				res.seb[seb].DrawFrame(g, x, y, res.img, 45, -1);
+			}
+			else
+			{
+				g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(255, 255, 255));
+				g.DrawString("-", (float)(x + 1), (float)(y + 1), 16 | 1);
+				g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(0, 0, 0));
+				g.DrawString("-", (float)x, (float)y, 16 | 1);
 			}
 		}
 		public void DrawFukidashi(bririlin.unity.ui.Graphics g, int x, int y, int fukidashi_id)

@@ -108,12 +108,17 @@ namespace tests
 		{
 			AppData.drawNumCommaImage(g_, app_.resCom_, 1, 2147483647, 1234567, 7, 0, 0, 0, 1);
 			AppData.DrawNumMoneyCommaImage(g_, app_.resCom_, 1, 7, 123, 2147483647, 0, 20, 1, 1);
+			AppData.DrawNumMoneyCommaImage(g_, app_.resCom_, 1, 2147483647, -1234, 2147483647, 54, 40, 0, 4);
+			AppData.drawNumCommaImage(g_, app_.resCom_, 1, 2147483647, -5, 2147483647, 0, 60, 0, 1);
 			AssertCalls("DrawImage FF000000 0,0,10,0,10,14", "DrawImage FF000000 10,0,100,0,4,14", "DrawImage FF000000 14,0,20,0,10,14",
 				"DrawImage FF000000 24,0,30,0,10,14", "DrawImage FF000000 34,0,40,0,10,14", "DrawImage FF000000 44,0,100,0,4,14",
 				"DrawImage FF000000 48,0,50,0,10,14", "DrawImage FF000000 58,0,60,0,10,14", "DrawImage FF000000 68,0,70,0,10,14",
 				"DrawImage FF000000 78,0,0,0,8,8",
 				"DrawImage FF000000 0,20,0,0,8,8", "DrawImage FF000000 11,20,10,0,10,14", "DrawImage FF000000 22,20,20,0,10,14",
-				"DrawImage FF000000 33,20,30,0,10,14");
+				"DrawImage FF000000 33,20,30,0,10,14",
+				"DrawImage FF000000 0,40,104,0,10,14", "DrawImage FF000000 10,40,10,0,10,14", "DrawImage FF000000 20,40,100,0,4,14",
+				"DrawImage FF000000 24,40,20,0,10,14", "DrawImage FF000000 34,40,30,0,10,14", "DrawImage FF000000 44,40,40,0,10,14",
+				"DrawImage FF000000 0,60,104,0,10,14", "DrawImage FF000000 10,60,50,0,10,14");
 		}
 		[Fact]
 		public void DrawFukidashiDrawsTheBalloonOrTheTrimmedText()
