@@ -41,7 +41,7 @@ namespace main
 				Image image = imgs[array2[1]];
 				// With a sprite width of 40 and w1000 = 500, the drawn width is 40 * 500 / 1000 =
 				// 20.
-				g.DrawImage(image, (float)(x + array2[6]), (float)(y + array2[7]), array2[2], array2[3], num2 * w1000 / 1000, num3 * h1000 / 1000);
+				g.DrawImage(image, x + array2[6], y + array2[7], array2[2], array2[3], num2 * w1000 / 1000, num3 * h1000 / 1000);
 				int num4 = x + array2[6] + num2 * w1000 / 1000;
 				if (num < num4)
 				{
@@ -60,14 +60,14 @@ namespace main
 			bririlin.unity.ui.Font fontToBeRevised = g.GetFont(null);
 			float num = fontToBeRevised.StringWidthF(str);
 			int height = fontToBeRevised.GetHeight();
-			float[] array = bririlin.unity.ui.Graphics.GetAnchorPositionF(x, y, num, (float)height, anchor);
+			float[] array = bririlin.unity.ui.Graphics.GetAnchorPositionF(x, y, num, height, anchor);
 			int color = g.GetColor();
 			if (active)
 			{
 				g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(255, 157, 187));
 				// The highlight reaches 4 px further on each side and 1 px further on each edge
 				// than the bounds returned below.
-				g.FillRect(array[0] - (float)margin - 4f, array[1] - 1f - 1f, num + (float)(margin * 2) + 8f, (float)(height + 2 + 2));
+				g.FillRect(array[0] - margin - 4f, array[1] - 1f - 1f, num + margin * 2 + 8f, height + 2 + 2);
 			}
 			// Restores the caller's color, so the label is drawn in whatever color was set before
 			// the highlight.
@@ -76,9 +76,9 @@ namespace main
 			if (cursor && IsTopForm(form))
 			{
 				// The cursor animation loops by taking the frame modulo the sprite's frame count.
-				resCom_.DrawSeb(g, array[0] + num + (float)margin + 7f, array[1] + 6f, 7, frame % resCom_.seb[7].GetMaxFrame());
+				resCom_.DrawSeb(g, array[0] + num + margin + 7f, array[1] + 6f, 7, frame % resCom_.seb[7].GetMaxFrame());
 			}
-			this.drawCommand_tmp[0] = (int)(array[0] - (float)margin);
+			this.drawCommand_tmp[0] = (int)(array[0] - margin);
 			this.drawCommand_tmp[1] = (int)(array[1] - 1f);
 			this.drawCommand_tmp[2] = (int)num + margin * 2;
 			this.drawCommand_tmp[3] = height + 2;
@@ -91,15 +91,14 @@ namespace main
 		public int[] DrawCommand(bririlin.unity.ui.Graphics g, string str, float x, float y, float w, int anchor, bool active, bool cursor, bririlin.unity.form.FormBase form, int frame)
 		{
 			bririlin.unity.ui.Font fontToBeRevised = g.GetFont(null);
-			
 			int height = fontToBeRevised.GetHeight();
 			float num = fontToBeRevised.StringWidthF(str);
-			float[] array = bririlin.unity.ui.Graphics.GetAnchorPositionF(x, y, num, (float)height, anchor);
+			float[] array = bririlin.unity.ui.Graphics.GetAnchorPositionF(x, y, num, height, anchor);
 			int color = g.GetColor();
 			if (active)
 			{
 				g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(255, 157, 187));
-				g.FillRect(x - w / 2f, array[1] - 1f, w, (float)(height + 2));
+				g.FillRect(x - w / 2f, array[1] - 1f, w, height + 2);
 			}
 			g.SetColor(color);
 			g.DrawString(str, array[0], array[1]);
@@ -121,8 +120,8 @@ namespace main
 			{
 				return StringEx.GetBytes("1\n" + 110);
 			}
-			string tgt = this. CgiRegistURL(cm, r);
-			byte[] bytes = Http.Connect(tgt, (byte[])null, true);
+			string tgt = this.CgiRegistURL(cm, r);
+			byte[] bytes = Http.Connect(tgt, null, true);
 			// The response body is followed by a newline and the same 110 that the URL sends as
 			// "ver".
 			return StringEx.GetBytes(JString.New(bytes) + "\n" + 110);
@@ -155,7 +154,7 @@ namespace main
 			}
 			return text;
 		}
-		public void DrawNumImage(bririlin.unity.ui.Graphics g, int seb, long   value, int x, int y)
+		public void DrawNumImage(bririlin.unity.ui.Graphics g, int seb, long value, int x, int y)
 		{
 			this.DrawNumImage(g, seb, string.Empty, value, string.Empty, x, y, 0, 1);
 		}
@@ -198,14 +197,14 @@ namespace main
 				num4 *= 10L;
 				num3 += 1L;
 			}
-			long num6 = num3 + (long)StringEx.Length(header) + (long)StringEx.Length(footer);
+			long num6 = num3 + StringEx.Length(header) + StringEx.Length(footer);
 			if (flag)
 			{
 				num6 += 1L;
 			}
 			// Total width is n glyphs at (width + padding) less one trailing padding; all glyphs
 			// use the width of frame 0.
-			num6 = num6 * (long)((ulong)(num + padding)) - (long)padding;
+			num6 = num6 * (num + padding) - padding;
 			// Anchor bit 2 centres horizontally and bit 4 right-aligns. Bits 32 and 64 do the same
 			// vertically, using the glyph height.
 			if ((anchor & 2) != 0)
@@ -232,7 +231,7 @@ namespace main
 				// offset.
 				if (c != ' ')
 				{
-					this.resCom_.seb[seb].DrawFrame(g, x, y, this.resCom_.img, (int)(c - '0'), -1);
+					this.resCom_.seb[seb].DrawFrame(g, x, y, this.resCom_.img, c - '0', -1);
 				}
 				x += num + padding;
 			}
@@ -250,7 +249,7 @@ namespace main
 				char c2 = StringEx.CharAt(footer, k);
 				if (c2 != ' ')
 				{
-					this.resCom_.seb[seb].DrawFrame(g, x, y, this.resCom_.img, (int)(c2 - '0'), -1);
+					this.resCom_.seb[seb].DrawFrame(g, x, y, this.resCom_.img, c2 - '0', -1);
 				}
 				x += num + padding;
 			}
@@ -273,7 +272,7 @@ namespace main
 		}
 		public void DrawNumImageTight(bririlin.unity.ui.Graphics g, int seb, string header, long value, string footer, int x, int y, int padding)
 		{
-		 	this.DrawNumImageTight(g, seb, header, value, footer, x, y, padding, 1);
+			this.DrawNumImageTight(g, seb, header, value, footer, x, y, padding, 1);
 		}
 		public void DrawNumImageTight(bririlin.unity.ui.Graphics g, int seb, string header, long value, string footer, int x, int y, int padding, int anchor)
 		{
@@ -295,12 +294,12 @@ namespace main
 				num4 *= 10L;
 				num3 += 1L;
 			}
-			long num6 = num3 + (long)StringEx.Length(header) + (long)StringEx.Length(footer);
+			long num6 = num3 + StringEx.Length(header) + StringEx.Length(footer);
 			if (flag)
 			{
 				num6 += 1L;
 			}
-			num6 = num6 * (long)((ulong)( num + padding)) - (long)padding;
+			num6 = num6 * (num + padding) - padding;
 			if ((anchor & 2) != 0)
 			{
 				x -= (int)(num6 / 2L);
@@ -322,7 +321,7 @@ namespace main
 				char c = StringEx.CharAt(header, i);
 				if (c != ' ')
 				{
-					this.resCom_.seb[seb].DrawFrame(g, x, y, this.resCom_.img, (int)(c - '0'), -1);
+					this.resCom_.seb[seb].DrawFrame(g, x, y, this.resCom_.img, c - '0', -1);
 				}
 				x += num + padding;
 			}
@@ -339,7 +338,7 @@ namespace main
 				char c2 = StringEx.CharAt(footer, k);
 				if (c2 != ' ')
 				{
-					this.resCom_.seb[seb].DrawFrame(g, x, y, this.resCom_.img, (int)(c2 - '0'), -1);
+					this.resCom_.seb[seb].DrawFrame(g, x, y, this.resCom_.img, c2 - '0', -1);
 				}
 				x += num + padding;
 			}
@@ -381,12 +380,12 @@ namespace main
 				num4 *= 10L;
 				num3 += 1L;
 			}
-			long num6 = num3 + (long)StringEx.Length(header) + (long)StringEx.Length(footer);
+			long num6 = num3 + StringEx.Length(header) + StringEx.Length(footer);
 			if (flag)
 			{
 				num6 += 1L;
 			}
-			num6 = num6 * (long)((ulong)(num + padding)) - (long)padding;
+			num6 = num6 * (num + padding) - padding;
 			if ((anchor & 2) != 0)
 			{
 				x -= (int)(num6 / 2L);
@@ -408,7 +407,7 @@ namespace main
 				char c = StringEx.CharAt(header, i);
 				if (c != ' ')
 				{
-					this.resCom_.seb[seb].DrawFrame(g, x, y, this.resCom_.img, (int)(c - '0'), -1);
+					this.resCom_.seb[seb].DrawFrame(g, x, y, this.resCom_.img, c - '0', -1);
 				}
 				x += num + padding;
 			}
@@ -423,9 +422,9 @@ namespace main
 				else
 				{
 					g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(255, 255, 255));
-					g.DrawString("-", (float)(x + 1), (float)(y + 1), ( 16) | 1);
+					g.DrawString("-", x + 1, y + 1, 16 | 1);
 					g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(0, 0, 0));
-					g.DrawString("-", (float)x, (float)y, ( 16) | 1);
+					g.DrawString("-", x, y, 16 | 1);
 				}
 				x += num + padding;
 			}
@@ -442,7 +441,7 @@ namespace main
 				char c2 = StringEx.CharAt(footer, k);
 				if (c2 != ' ')
 				{
-					this.resCom_.seb[seb].DrawFrame(g, x, y, this.resCom_.img, (int)(c2 - '0'), -1);
+					this.resCom_.seb[seb].DrawFrame(g, x, y, this.resCom_.img, c2 - '0', -1);
 				}
 				x += num + padding;
 			}
@@ -468,11 +467,11 @@ namespace main
 				num3++;
 			}
 			int num6 = 0;
-			if (header_seb != 2147483647)
+			if (header_seb != int.MaxValue)
 			{
 				num6++;
 			}
-			if (footer_seb != 2147483647)
+			if (footer_seb != int.MaxValue)
 			{
 				num6++;
 			}
@@ -493,7 +492,7 @@ namespace main
 			{
 				x -= num6;
 			}
-			if (header_seb != 2147483647)
+			if (header_seb != int.MaxValue)
 			{
 				res.seb[header_seb].DrawFrame(g, x, y, res.img, 0, -1);
 				x += num2 + padding;
@@ -521,7 +520,7 @@ namespace main
 					x += num + padding;
 				}
 			}
-			if (footer_seb != 2147483647)
+			if (footer_seb != int.MaxValue)
 			{
 				res.seb[footer_seb].DrawFrame(g, x, y, res.img, 0, -1);
 				x += num2 + padding;
@@ -544,11 +543,11 @@ namespace main
 				num3++;
 			}
 			int num6 = 0;
-			if (header_seb != 2147483647)
+			if (header_seb != int.MaxValue)
 			{
 				num6++;
 			}
-			if (footer_seb != 2147483647)
+			if (footer_seb != int.MaxValue)
 			{
 				num6++;
 			}
@@ -567,7 +566,7 @@ namespace main
 			{
 				x -= num6;
 			}
-			if (header_seb != 2147483647)
+			if (header_seb != int.MaxValue)
 			{
 				res.seb[header_seb].DrawFrame(g, x, y, res.img, 0, -1);
 				x += num2 + padding;
@@ -592,7 +591,7 @@ namespace main
 					x += num + padding;
 				}
 			}
-			if (footer_seb != 2147483647)
+			if (footer_seb != int.MaxValue)
 			{
 				res.seb[footer_seb].DrawFrame(g, x, y, res.img, 0, -1);
 				x += num2 + padding;
@@ -607,21 +606,21 @@ namespace main
 			else
 			{
 				g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(255, 255, 255));
-				g.DrawString("-", (float)(x + 1), (float)(y + 1), 16 | 1);
+				g.DrawString("-", x + 1, y + 1, 16 | 1);
 				g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(0, 0, 0));
-				g.DrawString("-", (float)x, (float)y, 16 | 1);
+				g.DrawString("-", x, y, 16 | 1);
 			}
 		}
 		public void DrawFukidashi(bririlin.unity.ui.Graphics g, int x, int y, int fukidashi_id)
 		{
-			this.resCom_.DrawSeb(g, (float)x, (float)y, 20, fukidashi_id);
+			this.resCom_.DrawSeb(g, x, y, 20, fukidashi_id);
 		}
 		public void DrawFukidashi(bririlin.unity.ui.Graphics g, int x, int y, string strOrg)
 		{
 			// The text is localised before drawing, then trimmed.
 			string text = Language.LT(strOrg, string.Empty).Trim();
 			Balloon balloon = new Balloon(text, -15972869);
-			balloon.Draw(g, (float)x, (float)y);
+			balloon.Draw(g, x, y);
 		}
 		public static void LifeImgSubLife()
 		{
