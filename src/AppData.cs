@@ -13,42 +13,41 @@ namespace main
 		/// </summary>
 		public int DrawSeb(bririlin.unity.ui.Graphics g, int x, int y, bririlin.unity.ui.Seb seb, bririlin.unity.ui.Image[] imgs, int frame, int w1000, int h1000, int maxWidth, int maxHeight)
 		{
-			int num = x;
+			int right = x;
 			// Scales are clamped to 0..1000, so this can shrink sprites but never enlarge them. A
 			// zero scale on either axis draws nothing.
 			w1000 = Clamp(w1000, 0, 1000);
 			h1000 = Clamp(h1000, 0, 1000);
 			if (w1000 <= 0 || h1000 <= 0)
 			{
-				return num;
+				return right;
 			}
 			int[][] sprites = seb.GetSprites(frame);
-			int[][] array = sprites;
-			for (int i = 0; i < array.Length; i++)
+			for (int i = 0; i < sprites.Length; i++)
 			{
-				int[] array2 = array[i];
-				int num2 = maxWidth;
-				int num3 = maxHeight;
+				int[] sprite = sprites[i];
+				int width = maxWidth;
+				int height = maxHeight;
 				// A max size of -1 means the sprite's own size, taken from entries 4 and 5.
-				if (num2 == -1)
+				if (width == -1)
 				{
-					num2 = array2[4];
+					width = sprite[4];
 				}
-				if (num3 == -1)
+				if (height == -1)
 				{
-					num3 = array2[5];
+					height = sprite[5];
 				}
-				Image image = imgs[array2[1]];
+				Image image = imgs[sprite[1]];
 				// With a sprite width of 40 and w1000 = 500, the drawn width is 40 * 500 / 1000 =
 				// 20.
-				g.DrawImage(image, x + array2[6], y + array2[7], array2[2], array2[3], num2 * w1000 / 1000, num3 * h1000 / 1000);
-				int num4 = x + array2[6] + num2 * w1000 / 1000;
-				if (num < num4)
+				g.DrawImage(image, x + sprite[6], y + sprite[7], sprite[2], sprite[3], width * w1000 / 1000, height * h1000 / 1000);
+				int spriteRight = x + sprite[6] + width * w1000 / 1000;
+				if (right < spriteRight)
 				{
-					num = num4;
+					right = spriteRight;
 				}
 			}
-			return num;
+			return right;
 		}
 		/// <summary>
 		/// Draws a command label with an optional highlight and cursor. The returned bounds are a
@@ -57,30 +56,30 @@ namespace main
 		/// </summary>
 		public int[] DrawCommand(bririlin.unity.ui.Graphics g, string str, float x, float y, int anchor, bool active, int margin, bool cursor, bririlin.unity.form.FormBase form, int frame)
 		{
-			bririlin.unity.ui.Font fontToBeRevised = g.GetFont(null);
-			float num = fontToBeRevised.StringWidthF(str);
-			int height = fontToBeRevised.GetHeight();
-			float[] array = bririlin.unity.ui.Graphics.GetAnchorPositionF(x, y, num, height, anchor);
+			bririlin.unity.ui.Font font = g.GetFont(null);
+			float width = font.StringWidthF(str);
+			int height = font.GetHeight();
+			float[] pos = bririlin.unity.ui.Graphics.GetAnchorPositionF(x, y, width, height, anchor);
 			int color = g.GetColor();
 			if (active)
 			{
 				g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(255, 157, 187));
 				// The highlight reaches 4 px further on each side and 1 px further on each edge
 				// than the bounds returned below.
-				g.FillRect(array[0] - margin - 4f, array[1] - 1f - 1f, num + margin * 2 + 8f, height + 2 + 2);
+				g.FillRect(pos[0] - margin - 4f, pos[1] - 1f - 1f, width + margin * 2 + 8f, height + 2 + 2);
 			}
 			// Restores the caller's color, so the label is drawn in whatever color was set before
 			// the highlight.
 			g.SetColor(color);
-			g.DrawString(str, array[0], array[1]);
+			g.DrawString(str, pos[0], pos[1]);
 			if (cursor && IsTopForm(form))
 			{
 				// The cursor animation loops by taking the frame modulo the sprite's frame count.
-				resCom_.DrawSeb(g, array[0] + num + margin + 7f, array[1] + 6f, 7, frame % resCom_.seb[7].GetMaxFrame());
+				resCom_.DrawSeb(g, pos[0] + width + margin + 7f, pos[1] + 6f, 7, frame % resCom_.seb[7].GetMaxFrame());
 			}
-			this.drawCommand_tmp[0] = (int)(array[0] - margin);
-			this.drawCommand_tmp[1] = (int)(array[1] - 1f);
-			this.drawCommand_tmp[2] = (int)num + margin * 2;
+			this.drawCommand_tmp[0] = (int)(pos[0] - margin);
+			this.drawCommand_tmp[1] = (int)(pos[1] - 1f);
+			this.drawCommand_tmp[2] = (int)width + margin * 2;
 			this.drawCommand_tmp[3] = height + 2;
 			return this.drawCommand_tmp;
 		}
@@ -90,24 +89,24 @@ namespace main
 		/// </summary>
 		public int[] DrawCommand(bririlin.unity.ui.Graphics g, string str, float x, float y, float w, int anchor, bool active, bool cursor, bririlin.unity.form.FormBase form, int frame)
 		{
-			bririlin.unity.ui.Font fontToBeRevised = g.GetFont(null);
-			int height = fontToBeRevised.GetHeight();
-			float num = fontToBeRevised.StringWidthF(str);
-			float[] array = bririlin.unity.ui.Graphics.GetAnchorPositionF(x, y, num, height, anchor);
+			bririlin.unity.ui.Font font = g.GetFont(null);
+			int height = font.GetHeight();
+			float width = font.StringWidthF(str);
+			float[] pos = bririlin.unity.ui.Graphics.GetAnchorPositionF(x, y, width, height, anchor);
 			int color = g.GetColor();
 			if (active)
 			{
 				g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(255, 157, 187));
-				g.FillRect(x - w / 2f, array[1] - 1f, w, height + 2);
+				g.FillRect(x - w / 2f, pos[1] - 1f, w, height + 2);
 			}
 			g.SetColor(color);
-			g.DrawString(str, array[0], array[1]);
+			g.DrawString(str, pos[0], pos[1]);
 			if (cursor && IsTopForm(form))
 			{
-				resCom_.DrawSeb(g, x + w / 2f + 7f, array[1] + 6f, 7, frame % resCom_.seb[7].GetMaxFrame());
+				resCom_.DrawSeb(g, x + w / 2f + 7f, pos[1] + 6f, 7, frame % resCom_.seb[7].GetMaxFrame());
 			}
 			this.drawCommand_tmp[0] = (int)(x - w / 2f);
-			this.drawCommand_tmp[1] = (int)(array[1] - 1f);
+			this.drawCommand_tmp[1] = (int)(pos[1] - 1f);
 			this.drawCommand_tmp[2] = (int)w;
 			this.drawCommand_tmp[3] = height + 2;
 			return this.drawCommand_tmp;
