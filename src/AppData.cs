@@ -180,47 +180,47 @@ namespace main
 		public void DrawNumImage(bririlin.unity.ui.Graphics g, int seb, string header, long value, string footer, int x, int y, int padding, int anchor)
 		{
 			int[] sprite = this.resCom_.seb[seb].GetSprite(0, 0);
-			int num = sprite[4];
-			int num2 = sprite[5];
-			bool flag = value < 0L;
+			int width = sprite[4];
+			int height = sprite[5];
+			bool negative = value < 0L;
 			if (value < 0L)
 			{
 				value *= -1L;
 			}
-			long num3 = 1L;
-			long num4 = 1L;
+			long digits = 1L;
+			long place = 1L;
 			// Counts digits and finds the highest power of ten. For 305 this gives 3 digits and
 			// 100; for 0 it gives 1 digit and 1.
-			for (long num5 = value; num5 / 10L > 0L; num5 /= 10L)
+			for (long rest = value; rest / 10L > 0L; rest /= 10L)
 			{
-				num4 *= 10L;
-				num3 += 1L;
+				place *= 10L;
+				digits += 1L;
 			}
-			long num6 = num3 + StringEx.Length(header) + StringEx.Length(footer);
-			if (flag)
+			long total = digits + StringEx.Length(header) + StringEx.Length(footer);
+			if (negative)
 			{
-				num6 += 1L;
+				total += 1L;
 			}
 			// Total width is n glyphs at (width + padding) less one trailing padding; all glyphs
 			// use the width of frame 0.
-			num6 = num6 * (num + padding) - padding;
+			total = total * (width + padding) - padding;
 			// Anchor bit 2 centres horizontally and bit 4 right-aligns. Bits 32 and 64 do the same
 			// vertically, using the glyph height.
 			if ((anchor & 2) != 0)
 			{
-				x -= (int)(num6 / 2L);
+				x -= (int)(total / 2L);
 			}
 			else if ((anchor & 4) != 0)
 			{
-				x -= (int)num6;
+				x -= (int)total;
 			}
 			if ((anchor & 32) != 0)
 			{
-				y -= num2 / 2;
+				y -= height / 2;
 			}
 			else if ((anchor & 64) != 0)
 			{
-				y -= num2;
+				y -= height;
 			}
 			for (int i = 0; i < StringEx.Length(header); i++)
 			{
@@ -232,16 +232,16 @@ namespace main
 				{
 					this.resCom_.seb[seb].DrawFrame(g, x, y, this.resCom_.img, c - '0', -1);
 				}
-				x += num + padding;
+				x += width + padding;
 			}
-			long num7 = value;
-			for (int j = 0; j < num3; j++)
+			long remaining = value;
+			for (int j = 0; j < digits; j++)
 			{
 				// Takes the leading digit, then drops it. 305 draws 3, then 0, then 5.
-				this.resCom_.seb[seb].DrawFrame(g, x, y, this.resCom_.img, (int)(num7 / num4), -1);
-				num7 %= num4;
-				num4 /= 10L;
-				x += num + padding;
+				this.resCom_.seb[seb].DrawFrame(g, x, y, this.resCom_.img, (int)(remaining / place), -1);
+				remaining %= place;
+				place /= 10L;
+				x += width + padding;
 			}
 			for (int k = 0; k < StringEx.Length(footer); k++)
 			{
@@ -250,7 +250,7 @@ namespace main
 				{
 					this.resCom_.seb[seb].DrawFrame(g, x, y, this.resCom_.img, c2 - '0', -1);
 				}
-				x += num + padding;
+				x += width + padding;
 			}
 		}
 		public void DrawNumImageTight(bririlin.unity.ui.Graphics g, int seb, long value, int x, int y)
@@ -276,44 +276,44 @@ namespace main
 		public void DrawNumImageTight(bririlin.unity.ui.Graphics g, int seb, string header, long value, string footer, int x, int y, int padding, int anchor)
 		{
 			int[] sprite = this.resCom_.seb[seb].GetSprite(0, 0);
-			int num = sprite[4];
-			int num2 = sprite[5];
+			int width = sprite[4];
+			int height = sprite[5];
 			// Tight layout makes each glyph one pixel narrower than the sprite, so neighbouring
 			// glyphs overlap by a pixel.
-			num--;
-			bool flag = value < 0L;
+			width--;
+			bool negative = value < 0L;
 			if (value < 0L)
 			{
 				value *= -1L;
 			}
-			long num3 = 1L;
-			long num4 = 1L;
-			for (long num5 = value; num5 / 10L > 0L; num5 /= 10L)
+			long digits = 1L;
+			long place = 1L;
+			for (long rest = value; rest / 10L > 0L; rest /= 10L)
 			{
-				num4 *= 10L;
-				num3 += 1L;
+				place *= 10L;
+				digits += 1L;
 			}
-			long num6 = num3 + StringEx.Length(header) + StringEx.Length(footer);
-			if (flag)
+			long total = digits + StringEx.Length(header) + StringEx.Length(footer);
+			if (negative)
 			{
-				num6 += 1L;
+				total += 1L;
 			}
-			num6 = num6 * (num + padding) - padding;
+			total = total * (width + padding) - padding;
 			if ((anchor & 2) != 0)
 			{
-				x -= (int)(num6 / 2L);
+				x -= (int)(total / 2L);
 			}
 			else if ((anchor & 4) != 0)
 			{
-				x -= (int)num6;
+				x -= (int)total;
 			}
 			if ((anchor & 32) != 0)
 			{
-				y -= num2 / 2;
+				y -= height / 2;
 			}
 			else if ((anchor & 64) != 0)
 			{
-				y -= num2;
+				y -= height;
 			}
 			for (int i = 0; i < StringEx.Length(header); i++)
 			{
@@ -322,15 +322,15 @@ namespace main
 				{
 					this.resCom_.seb[seb].DrawFrame(g, x, y, this.resCom_.img, c - '0', -1);
 				}
-				x += num + padding;
+				x += width + padding;
 			}
-			long num7 = value;
-			for (int j = 0; j < num3; j++)
+			long remaining = value;
+			for (int j = 0; j < digits; j++)
 			{
-				this.resCom_.seb[seb].DrawFrame(g, x, y, this.resCom_.img, (int)(num7 / num4), -1);
-				num7 %= num4;
-				num4 /= 10L;
-				x += num + padding;
+				this.resCom_.seb[seb].DrawFrame(g, x, y, this.resCom_.img, (int)(remaining / place), -1);
+				remaining %= place;
+				place /= 10L;
+				x += width + padding;
 			}
 			for (int k = 0; k < StringEx.Length(footer); k++)
 			{
@@ -339,7 +339,7 @@ namespace main
 				{
 					this.resCom_.seb[seb].DrawFrame(g, x, y, this.resCom_.img, c2 - '0', -1);
 				}
-				x += num + padding;
+				x += width + padding;
 			}
 		}
 		public void DrawNumMoneyImage(bririlin.unity.ui.Graphics g, int seb, long value, int x, int y)
@@ -365,41 +365,41 @@ namespace main
 		public void DrawNumMoneyImage(bririlin.unity.ui.Graphics g, int seb, string header, long value, string footer, int x, int y, int padding, int anchor)
 		{
 			int[] sprite = this.resCom_.seb[seb].GetSprite(0, 0);
-			int num = sprite[4];
-			int num2 = sprite[5];
-			bool flag = value < 0L;
+			int width = sprite[4];
+			int height = sprite[5];
+			bool negative = value < 0L;
 			if (value < 0L)
 			{
 				value *= -1L;
 			}
-			long num3 = 1L;
-			long num4 = 1L;
-			for (long num5 = value; num5 / 10L > 0L; num5 /= 10L)
+			long digits = 1L;
+			long place = 1L;
+			for (long rest = value; rest / 10L > 0L; rest /= 10L)
 			{
-				num4 *= 10L;
-				num3 += 1L;
+				place *= 10L;
+				digits += 1L;
 			}
-			long num6 = num3 + StringEx.Length(header) + StringEx.Length(footer);
-			if (flag)
+			long total = digits + StringEx.Length(header) + StringEx.Length(footer);
+			if (negative)
 			{
-				num6 += 1L;
+				total += 1L;
 			}
-			num6 = num6 * (num + padding) - padding;
+			total = total * (width + padding) - padding;
 			if ((anchor & 2) != 0)
 			{
-				x -= (int)(num6 / 2L);
+				x -= (int)(total / 2L);
 			}
 			else if ((anchor & 4) != 0)
 			{
-				x -= (int)num6;
+				x -= (int)total;
 			}
 			if ((anchor & 32) != 0)
 			{
-				y -= num2 / 2;
+				y -= height / 2;
 			}
 			else if ((anchor & 64) != 0)
 			{
-				y -= num2;
+				y -= height;
 			}
 			for (int i = 0; i < StringEx.Length(header); i++)
 			{
@@ -408,9 +408,9 @@ namespace main
 				{
 					this.resCom_.seb[seb].DrawFrame(g, x, y, this.resCom_.img, c - '0', -1);
 				}
-				x += num + padding;
+				x += width + padding;
 			}
-			if (flag)
+			if (negative)
 			{
 				// Frame 45 is used as the minus glyph only when the sheet has more than 45 frames.
 				// Otherwise a text "-" is drawn, white offset by 1 px and then black on top.
@@ -425,15 +425,15 @@ namespace main
 					g.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(0, 0, 0));
 					g.DrawString("-", x, y, 16 | 1);
 				}
-				x += num + padding;
+				x += width + padding;
 			}
-			long num7 = value;
-			for (int j = 0; j < num3; j++)
+			long remaining = value;
+			for (int j = 0; j < digits; j++)
 			{
-				this.resCom_.seb[seb].DrawFrame(g, x, y, this.resCom_.img, (int)(num7 / num4), -1);
-				num7 %= num4;
-				num4 /= 10L;
-				x += num + padding;
+				this.resCom_.seb[seb].DrawFrame(g, x, y, this.resCom_.img, (int)(remaining / place), -1);
+				remaining %= place;
+				place /= 10L;
+				x += width + padding;
 			}
 			for (int k = 0; k < StringEx.Length(footer); k++)
 			{
@@ -442,7 +442,7 @@ namespace main
 				{
 					this.resCom_.seb[seb].DrawFrame(g, x, y, this.resCom_.img, c2 - '0', -1);
 				}
-				x += num + padding;
+				x += width + padding;
 			}
 		}
 		/// <summary>
@@ -451,149 +451,149 @@ namespace main
 		/// </summary>
 		public static void drawNumCommaImage(bririlin.unity.ui.Graphics g, bririlin.unity.ui.ResourceManager res, int seb, int header_seb, long value, int footer_seb, int x, int y, int padding, int anchor)
 		{
-			int num = res.seb[seb].GetSprite(10, 0)[4];
-			int num2 = res.seb[seb].GetSprite(0, 0)[4];
-			bool flag = value < 0L;
+			int commaWidth = res.seb[seb].GetSprite(10, 0)[4];
+			int width = res.seb[seb].GetSprite(0, 0)[4];
+			bool negative = value < 0L;
 			if (value < 0L)
 			{
 				value *= -1L;
 			}
-			int num3 = 1;
-			long num4 = 1L;
-			for (long num5 = value; num5 / 10L > 0L; num5 /= 10L)
+			int digits = 1;
+			long place = 1L;
+			for (long rest = value; rest / 10L > 0L; rest /= 10L)
 			{
-				num4 *= 10L;
-				num3++;
+				place *= 10L;
+				digits++;
 			}
-			int num6 = 0;
+			int total = 0;
 			if (header_seb != int.MaxValue)
 			{
-				num6++;
+				total++;
 			}
 			if (footer_seb != int.MaxValue)
 			{
-				num6++;
+				total++;
 			}
-			num6 += num3;
-			if (flag)
+			total += digits;
+			if (negative)
 			{
-				num6++;
+				total++;
 			}
-			num6 = num6 * (num2 + padding) - padding;
+			total = total * (width + padding) - padding;
 			// One separator is added per full group after the first. With 1234567 (7 digits) there
 			// are (7-1)/3 = 2 separators.
-			num6 += num * ((num3 - 1) / 3);
+			total += commaWidth * ((digits - 1) / 3);
 			if (BitUtil.Check(anchor, 2))
 			{
-				x -= num6 / 2;
+				x -= total / 2;
 			}
 			else if (BitUtil.Check(anchor, 4))
 			{
-				x -= num6;
+				x -= total;
 			}
 			if (header_seb != int.MaxValue)
 			{
 				res.seb[header_seb].DrawFrame(g, x, y, res.img, 0, -1);
-				x += num2 + padding;
+				x += width + padding;
 			}
-			if (flag)
+			if (negative)
 			{
 				AppData.DrawMinusImage(g, res, seb, x, y);
-				x += num2 + padding;
+				x += width + padding;
 			}
-			long num7 = value;
+			long remaining = value;
 			// This is the index of the last digit in the leading group. For 7 digits it is 7 - 6 -
 			// 1 = 0, so separators follow digits 0 and 3, giving 1,234,567.
-			int num8 = num3 - (num3 - 1) / 3 * 3 - 1;
-			for (int i = 0; i < num3; i++)
+			int groupEnd = digits - (digits - 1) / 3 * 3 - 1;
+			for (int i = 0; i < digits; i++)
 			{
-				res.seb[seb].DrawFrame(g, x, y, res.img, (int)(num7 / num4), -1);
-				num7 %= num4;
-				num4 /= 10L;
-				x += num2 + padding;
+				res.seb[seb].DrawFrame(g, x, y, res.img, (int)(remaining / place), -1);
+				remaining %= place;
+				place /= 10L;
+				x += width + padding;
 				// The second check stops a separator from being drawn after the final digit.
-				if (i == num8 && i < num3 - 1)
+				if (i == groupEnd && i < digits - 1)
 				{
 					res.seb[seb].DrawFrame(g, x, y, res.img, 10, -1);
-					num8 += 3;
-					x += num + padding;
+					groupEnd += 3;
+					x += commaWidth + padding;
 				}
 			}
 			if (footer_seb != int.MaxValue)
 			{
 				res.seb[footer_seb].DrawFrame(g, x, y, res.img, 0, -1);
-				x += num2 + padding;
+				x += width + padding;
 			}
 		}
 		public static void DrawNumMoneyCommaImage(bririlin.unity.ui.Graphics g, bririlin.unity.ui.ResourceManager res, int seb, int header_seb, long value, int footer_seb, int x, int y, int padding, int anchor)
 		{
-			int num = res.seb[seb].GetSprite(10, 0)[4];
-			int num2 = res.seb[seb].GetSprite(0, 0)[4];
-			bool flag = value < 0L;
+			int commaWidth = res.seb[seb].GetSprite(10, 0)[4];
+			int width = res.seb[seb].GetSprite(0, 0)[4];
+			bool negative = value < 0L;
 			if (value < 0L)
 			{
 				value *= -1L;
 			}
-			int num3 = 1;
-			long num4 = 1L;
-			for (long num5 = value; num5 / 10L > 0L; num5 /= 10L)
+			int digits = 1;
+			long place = 1L;
+			for (long rest = value; rest / 10L > 0L; rest /= 10L)
 			{
-				num4 *= 10L;
-				num3++;
+				place *= 10L;
+				digits++;
 			}
-			int num6 = 0;
+			int total = 0;
 			if (header_seb != int.MaxValue)
 			{
-				num6++;
+				total++;
 			}
 			if (footer_seb != int.MaxValue)
 			{
-				num6++;
+				total++;
 			}
-			num6 += num3;
-			if (flag)
+			total += digits;
+			if (negative)
 			{
-				num6++;
+				total++;
 			}
-			num6 = num6 * (num2 + padding) - padding;
-			num6 += num * ((num3 - 1) / 3);
+			total = total * (width + padding) - padding;
+			total += commaWidth * ((digits - 1) / 3);
 			if (BitUtil.Check(anchor, 2))
 			{
-				x -= num6 / 2;
+				x -= total / 2;
 			}
 			else if (BitUtil.Check(anchor, 4))
 			{
-				x -= num6;
+				x -= total;
 			}
 			if (header_seb != int.MaxValue)
 			{
 				res.seb[header_seb].DrawFrame(g, x, y, res.img, 0, -1);
-				x += num2 + padding;
+				x += width + padding;
 			}
-			if (flag)
+			if (negative)
 			{
 				AppData.DrawMinusImage(g, res, seb, x, y);
-				x += num2 + padding;
+				x += width + padding;
 			}
-			long num7 = value;
-			int num8 = num3 - (num3 - 1) / 3 * 3 - 1;
-			for (int i = 0; i < num3; i++)
+			long remaining = value;
+			int groupEnd = digits - (digits - 1) / 3 * 3 - 1;
+			for (int i = 0; i < digits; i++)
 			{
-				res.seb[seb].DrawFrame(g, x, y, res.img, (int)(num7 / num4), -1);
-				num7 %= num4;
-				num4 /= 10L;
-				x += num2 + padding;
-				if (i == num8 && i < num3 - 1)
+				res.seb[seb].DrawFrame(g, x, y, res.img, (int)(remaining / place), -1);
+				remaining %= place;
+				place /= 10L;
+				x += width + padding;
+				if (i == groupEnd && i < digits - 1)
 				{
 					res.seb[seb].DrawFrame(g, x, y, res.img, 10, -1);
-					num8 += 3;
-					x += num + padding;
+					groupEnd += 3;
+					x += commaWidth + padding;
 				}
 			}
 			if (footer_seb != int.MaxValue)
 			{
 				res.seb[footer_seb].DrawFrame(g, x, y, res.img, 0, -1);
-				x += num2 + padding;
+				x += width + padding;
 			}
 		}
 		private static void DrawMinusImage(bririlin.unity.ui.Graphics g, bririlin.unity.ui.ResourceManager res, int seb, int x, int y)
