@@ -36,9 +36,9 @@ namespace example
 			app.DrawNumMoneyImage(g_, 1, -12, 10, 50, 1);
 			app.DrawNumMoneyImage(g_, 7, -3, 10, 70);
 			Show("DrawNumMoneyImage", null);
-			AppData.drawNumCommaImage(g_, app.resCom_, 1, 2147483647, 1234567, 7, 10, 90, 0, 1);
+			AppData.drawNumCommaImage(g_, app.resCom_, 1, int.MaxValue, 1234567, 7, 10, 90, 0, 1);
 			Show("drawNumCommaImage", null);
-			AppData.DrawNumMoneyCommaImage(g_, app.resCom_, 1, 7, 98765, 2147483647, 200, 90, 1, 2);
+			AppData.DrawNumMoneyCommaImage(g_, app.resCom_, 1, 7, 98765, int.MaxValue, 200, 90, 1, 2);
 			Show("DrawNumMoneyCommaImage", null);
 			app.DrawFukidashi(g_, 50, 150, 2);
 			app.DrawFukidashi(g_, 50, 180, "  よろしく\nね ");

@@ -90,7 +90,7 @@ namespace tests
 		{
 			app_.DrawNumImage(g_, 1, 5, 100, 100, 2 | 32);
 			app_.DrawNumImage(g_, 1, -5, 100, 100, 0, 4 | 64);
-			AppData.drawNumCommaImage(g_, app_.resCom_, 1, 2147483647, 1000, 2147483647, 100, 100, 0, 4);
+			AppData.drawNumCommaImage(g_, app_.resCom_, 1, int.MaxValue, 1000, int.MaxValue, 100, 100, 0, 4);
 			AssertCalls("DrawImage FF000000 95,93,50,0,10,14", "DrawImage FF000000 80,86,50,0,10,14",
 				"DrawImage FF000000 56,100,10,0,10,14", "DrawImage FF000000 66,100,100,0,4,14", "DrawImage FF000000 70,100,0,0,10,14",
 				"DrawImage FF000000 80,100,0,0,10,14", "DrawImage FF000000 90,100,0,0,10,14");
@@ -106,10 +106,10 @@ namespace tests
 		[Fact]
 		public void CommaImagesSeparateGroupsOfThree()
 		{
-			AppData.drawNumCommaImage(g_, app_.resCom_, 1, 2147483647, 1234567, 7, 0, 0, 0, 1);
-			AppData.DrawNumMoneyCommaImage(g_, app_.resCom_, 1, 7, 123, 2147483647, 0, 20, 1, 1);
-			AppData.DrawNumMoneyCommaImage(g_, app_.resCom_, 1, 2147483647, -1234, 2147483647, 54, 40, 0, 4);
-			AppData.drawNumCommaImage(g_, app_.resCom_, 1, 2147483647, -5, 2147483647, 0, 60, 0, 1);
+			AppData.drawNumCommaImage(g_, app_.resCom_, 1, int.MaxValue, 1234567, 7, 0, 0, 0, 1);
+			AppData.DrawNumMoneyCommaImage(g_, app_.resCom_, 1, 7, 123, int.MaxValue, 0, 20, 1, 1);
+			AppData.DrawNumMoneyCommaImage(g_, app_.resCom_, 1, int.MaxValue, -1234, int.MaxValue, 54, 40, 0, 4);
+			AppData.drawNumCommaImage(g_, app_.resCom_, 1, int.MaxValue, -5, int.MaxValue, 0, 60, 0, 1);
 			AssertCalls("DrawImage FF000000 0,0,10,0,10,14", "DrawImage FF000000 10,0,100,0,4,14", "DrawImage FF000000 14,0,20,0,10,14",
 				"DrawImage FF000000 24,0,30,0,10,14", "DrawImage FF000000 34,0,40,0,10,14", "DrawImage FF000000 44,0,100,0,4,14",
 				"DrawImage FF000000 48,0,50,0,10,14", "DrawImage FF000000 58,0,60,0,10,14", "DrawImage FF000000 68,0,70,0,10,14",
